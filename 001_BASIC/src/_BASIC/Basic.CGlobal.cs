@@ -79,6 +79,8 @@ namespace _BASIC
         public const string USER_SETTINGS_FILE = "User.ini";
         public const byte DIGI_P3_AB_FW_V200605 = 1;
         public const byte DIGI_P3_AB_FW_V200700 = 2;
+        public const long Konst_CurrentVersionStand200504 = 200504;
+        public const long Konst_CurrentVersionStand200505 = 200505;
 
         ~CGlobal()
         {

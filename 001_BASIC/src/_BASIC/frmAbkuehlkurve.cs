@@ -3,7 +3,6 @@ using System.IO;
 using MyFormat;
 using MyFile;
 using MyRegistry;
-using MyTools;
 using Communication;
 using System.Drawing;
 using System.ComponentModel;

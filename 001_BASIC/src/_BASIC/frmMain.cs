@@ -5,12 +5,9 @@ namespace _BASIC
 	using System.ComponentModel;
 	using System.IO;
 	using System.Windows.Forms;
-	using MyInc;
 	using MyRegistry;
-	using MyTools;
 	using MyFile;
 	using MyIni;
-	using GlobalSettings;
 	using Communication;
 	using MyFormat;
 	using MyReportProtocol;

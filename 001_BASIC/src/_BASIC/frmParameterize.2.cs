@@ -1,5 +1,4 @@
 namespace _BASIC {
-	using Declarations;
 	using System;
 	using System.Windows.Forms;
 	using Microsoft.Win32;
