@@ -205,6 +205,7 @@ namespace _BASIC
 			// manipulated-password marker as the master password.
 			labHinweis.Visible = (CGlobal.Str_MasterPasswort == CGlobal.MANIPULIERTES_PASSWORT);
 			PasswortFreigeben();
+			this.ActiveControl = txtPasswort;
 		}
 
 		private void UpdateUI()
@@ -236,10 +237,6 @@ namespace _BASIC
 		{
 			labPasswort.Enabled = optMaster.Checked;
 			txtPasswort.Enabled = optMaster.Checked;
-			if (optMaster.Checked)
-			{
-				txtPasswort.Focus();
-			}
 		}
 
 		private void optMaster_CheckedChanged(object sender, System.EventArgs e)
