@@ -978,6 +978,7 @@ namespace Communication
 								return(false);
 							}
 						}
+						DeviceSettings.ProgRef(prog).ParameterComplete = true;
 					}
 				}
 			}

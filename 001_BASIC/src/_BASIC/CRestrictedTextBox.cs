@@ -13,7 +13,7 @@ namespace _BASIC
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            if (!char.IsControl(e.KeyChar) && AllowedChars.Length > 0 && AllowedChars.IndexOf(e.KeyChar) < 0)
+            if (!char.IsControl(e.KeyChar) && !string.IsNullOrEmpty(AllowedChars) && AllowedChars.IndexOf(e.KeyChar) < 0)
             {
                 e.Handled = true;
             }

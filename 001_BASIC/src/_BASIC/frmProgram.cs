@@ -2059,6 +2059,7 @@ namespace _BASIC
 
 			// Set only after every field has been copied from the dialog.
 			ProgramSettings.ParameterChecked = true;
+			ProgramSettings.ParameterComplete = true;
 		}
 
 		/// <summary>
