@@ -456,6 +456,7 @@ namespace MyFile
                 program.CCUR_DISC = fmtHandle.ConvertStringToInt(Read(strFile, strSection, "CCUR:DISC"), program.CCUR_DISC);
                 program.CCUR_AVER_COUN = fmtHandle.ConvertStringToInt(Read(strFile, strSection, "CCUR:AVER:COUN"), program.CCUR_AVER_COUN);
                 program.ParameterChecked = true;
+                program.ParameterComplete = true;
             }
 
             return deviceSettings;
