@@ -1578,7 +1578,7 @@ namespace _BASIC
 			}
 			else
 			{
-				lstEnde.Items.Add(string.Format(CGlobal.Lang.Get(2851), CGlobal.Lang.Get(2830)));
+				lstEnde.Items.Add(string.Format(CGlobal.Lang.Get(2851), CGlobal.Lang.Get(2831)));
 			}
 
 			lstEnde.Items.Add(strSeparator);
