@@ -9,6 +9,12 @@ namespace AxInetCtlsObjects
 
     public class AxInet : Control, ISupportInitialize
     {
+        public AxInet()
+        {
+            // Like the control it stands in for, it shows nothing at run time.
+            Visible = false;
+        }
+
         public AxHost.State OcxState { get; set; }
 
         public void BeginInit()
