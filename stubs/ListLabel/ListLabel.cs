@@ -101,6 +101,8 @@ namespace combit.ListLabel10
         private string jobProject;
         private StringBuilder jobLines;
         private int jobPage;
+        /// <summary>The variables as last written into the job's text.</summary>
+        private readonly Dictionary<string, string> jobVariables = new Dictionary<string, string>();
 
         internal LlCore(ListLabel owner)
         {
@@ -127,6 +129,7 @@ namespace combit.ListLabel10
         {
             jobProject = projectFile;
             jobLines = new StringBuilder();
+            jobVariables.Clear();
             jobPage = 0;
             return 0;
         }
@@ -153,14 +156,36 @@ namespace combit.ListLabel10
         /// <summary>Shows no dialog: the options set so far stay.</summary>
         public int LlPrintOptionsDialog(IntPtr parent, string text) { return 0; }
 
-        /// <summary>Marks a page break: the records so far close the page, later ones go on the next.</summary>
+        /// <summary>
+        /// Marks a page break: the records so far close the page, later ones go on the next. The
+        /// first one writes all variables before the page mark, later ones add to the mark the
+        /// variables changed since (e.g. the page number).
+        /// </summary>
         public int LlPrint()
         {
             if (jobProject == null)
                 return -1;
             jobPage++;
-            jobLines.AppendLine("--- page " + jobPage + " ---");
+            string changed = Variables(jobPage == 1 ? Environment.NewLine : "\t");
+            if (jobPage == 1)
+                jobLines.Append(changed).AppendLine();
+            jobLines.AppendLine(("--- page " + jobPage + " ---" + (jobPage == 1 ? "" : "\t" + changed)).TrimEnd('\t'));
             return 0;
+        }
+
+        /// <summary>The variables not yet written with their current value, each as "NAME=value" plus separator.</summary>
+        private string Variables(string separator)
+        {
+            StringBuilder text = new StringBuilder();
+            foreach (string name in owner.Variables.Values.Names)
+            {
+                string value = owner.Variables.Values.Text(name);
+                string written;
+                if (!jobVariables.TryGetValue(name, out written) || written != value)
+                    text.Append(name + "=" + value + separator);
+                jobVariables[name] = value;
+            }
+            return text.ToString();
         }
 
         /// <summary>Records the current fields as one line, "NAME=value" for each non-empty field.</summary>
@@ -191,11 +216,10 @@ namespace combit.ListLabel10
             text.AppendLine("Project: " + Path.GetFileName(jobProject.Replace('\\', '/')));
             text.AppendLine("Printer: " + printer);
             text.AppendLine("Output: " + (type == 1 ? "printer" : type == 2 ? "preview" : "PDF"));
-            foreach (string name in owner.Variables.Values.Names)
-                text.AppendLine(name + "=" + owner.Variables.Values.Text(name));
-            text.AppendLine();
+            if (jobPage == 0)
+                text.Append(Variables(Environment.NewLine)).AppendLine();
             text.Append(jobLines);
-            File.WriteAllText(OutputFile(jobProject), text.ToString(), Encoding.UTF8);
+            File.WriteAllText(OutputFile(jobProject), text.ToString(), new UTF8Encoding(false));
             jobProject = null;
             jobLines = null;
             return 0;
