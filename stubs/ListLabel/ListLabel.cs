@@ -95,7 +95,6 @@ namespace combit.ListLabel10
     {
         private readonly ListLabel owner;
         private readonly Dictionary<LlPrintOption, int> options = new Dictionary<LlPrintOption, int>();
-        private readonly Dictionary<LlOptionString, string> optionStrings = new Dictionary<LlOptionString, string>();
         private string printer = "";
         /// <summary>Project of the running job; null while no job is started.</summary>
         private string jobProject;
@@ -134,11 +133,8 @@ namespace combit.ListLabel10
             return 0;
         }
 
-        public int LlSetOptionString(LlOptionString option, string value)
-        {
-            optionStrings[option] = value;
-            return 0;
-        }
+        /// <summary>The only option string is the print types offered; no dialog offers them here.</summary>
+        public int LlSetOptionString(LlOptionString option, string value) { return 0; }
 
         public int LlPrintSetOption(LlPrintOption option, int value)
         {
