@@ -5,7 +5,9 @@
 namespace MSCommLib
 {
     using System;
+    using System.IO;
     using System.IO.Ports;
+    using System.Runtime.InteropServices;
     using System.Text;
 
     public interface MSComm
@@ -22,6 +24,8 @@ namespace MSCommLib
     {
         private static readonly Encoding Ansi = Encoding.GetEncoding(1252);
         private SerialPort port;
+        /// <summary>A pseudo-terminal (e.g. socat joining a device stand-in), opened as a plain file.</summary>
+        private FileStream pty;
         private short commPort = 1;
         private string settings = "9600,n,8,1";
 
@@ -44,7 +48,7 @@ namespace MSCommLib
 
         public bool PortOpen
         {
-            get { return port != null && port.IsOpen; }
+            get { return pty != null || (port != null && port.IsOpen); }
             set
             {
                 if (value == PortOpen)
@@ -53,12 +57,26 @@ namespace MSCommLib
                 }
                 if (!value)
                 {
+                    if (pty != null)
+                    {
+                        pty.Close();
+                        pty = null;
+                        return;
+                    }
                     port.Close();
                     port = null;
                     return;
                 }
                 Parse(settings, out int baud, out Parity parity, out int dataBits, out StopBits stopBits);
-                SerialPort p = new SerialPort(PortName(commPort), baud, parity, dataBits, stopBits);
+                string name = PortName(commPort);
+                if (IsPty(name))
+                {
+                    // Mono's SerialPort sets the modem lines on open, which a pty refuses; the pty
+                    // has no line settings to make either.
+                    pty = new FileStream(name, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+                    return;
+                }
+                SerialPort p = new SerialPort(name, baud, parity, dataBits, stopBits);
                 p.Encoding = Ansi;
                 p.Handshake = Handshake.None;
                 p.Open();
@@ -72,7 +90,9 @@ namespace MSCommLib
             set
             {
                 byte[] data = Ansi.GetBytes(Convert.ToString(value));
-                Open().Write(data, 0, data.Length);
+                Stream s = Open();
+                s.Write(data, 0, data.Length);
+                s.Flush();
             }
         }
 
@@ -81,14 +101,14 @@ namespace MSCommLib
         {
             get
             {
-                SerialPort p = Open();
-                int n = p.BytesToRead;
+                Stream s = Open();
+                int n = Available();
                 if (n == 0)
                 {
                     return "";
                 }
                 byte[] data = new byte[n];
-                n = p.Read(data, 0, n);
+                n = s.Read(data, 0, n);
                 return Ansi.GetString(data, 0, n);
             }
             set { }
@@ -96,18 +116,60 @@ namespace MSCommLib
 
         public short InBufferCount
         {
-            get { return (short)Math.Min(short.MaxValue, Open().BytesToRead); }
-            set { if (value == 0) Open().DiscardInBuffer(); }
+            get { Open(); return (short)Math.Min(short.MaxValue, Available()); }
+            set
+            {
+                if (value == 0)
+                {
+                    // Reads and drops what is waiting.
+                    Input.ToString();
+                }
+            }
         }
 
-        private SerialPort Open()
+        private Stream Open()
         {
             if (!PortOpen)
             {
                 throw new InvalidOperationException("Port is not open.");
             }
-            return port;
+            return pty ?? port.BaseStream;
         }
+
+        private int Available()
+        {
+            if (pty == null)
+            {
+                return port.BytesToRead;
+            }
+            int n = 0;
+            if (ioctl(pty.SafeFileHandle.DangerousGetHandle().ToInt32(), FIONREAD, ref n) != 0)
+            {
+                throw new IOException("FIONREAD failed on " + pty.Name);
+            }
+            return n;
+        }
+
+        private const int FIONREAD = 0x541B;
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int ioctl(int fd, int request, ref int count);
+
+        /// <summary>True for a Unix pseudo-terminal (/dev/pts/n, also through a symlink).</summary>
+        private static bool IsPty(string name)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix || !File.Exists(name))
+            {
+                return false;
+            }
+            var link = new StringBuilder(256);
+            int len = readlink(name, link, link.Capacity);
+            string target = len > 0 ? link.ToString(0, len) : name;
+            return target.StartsWith("/dev/pts/", StringComparison.Ordinal);
+        }
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int readlink(string path, StringBuilder buf, int size);
 
         private static string PortName(short n)
         {
