@@ -63,6 +63,11 @@ public sealed class DeviceLink : IDisposable
     }
 }
 
+// CGlobal.GlobalSerial and the registry's port settings are process-wide; other tests change them.
+[CollectionDefinition("Device", DisableParallelization = true)]
+public class DeviceCollection { }
+
+[Collection("Device")]
 public class DeviceTests : IClassFixture<DeviceLink>
 {
     private readonly DeviceLink link;
