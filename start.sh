@@ -2,6 +2,7 @@
 # Starts the program the way a user runs it here (build it first: dotnet build 001_BASIC/2316-P001.csproj).
 # - the meter stand-in (stubs/Device) on a pseudo-terminal made by socat; every port number the
 #   program uses (Settings\ComPort, default 1) maps to it through MSCOMM_PORT;
+# - the update service stand-in with http_proxy pointing at it, and a printer queue;
 # - MONO_IOMAP=all, TEMP, a display (Xvfb when DISPLAY is unset), then mono on the built program.
 # Usage: ./start.sh [program arguments]; DEVICE_OHM sets the resistance the meter measures (default 12345).
 root=$(cd "$(dirname "$0")" && pwd)
@@ -30,15 +31,20 @@ for _ in $(seq 50); do
 done
 export MSCOMM_PORT="$run/tty"
 
-# Update service stand-in: the lead adds it here (stubs/UpdateService/start-update-service.sh).
+# Update service stand-in on loopback; sets http_proxy (and TEMP) so the program's update URLs reach it.
+. "$root/stubs/UpdateService/start-update-service.sh"
+pids+=($UPDATE_SERVICE_PID)
 
-# Printer queue: the lead adds it here (stubs/printer-queue.sh).
+# A printer queue (CUPS), so that the program finds an installed printer for its reports.
+sh "$root/stubs/printer-queue.sh" || echo "start.sh: no printer queue (run as root to set one up)" >&2
 
 export MONO_IOMAP=all
 mkdir -p "$run/temp"
 export TEMP="${TEMP:-$run/temp}"
 
 program="$root/001_BASIC/bin/Debug/net48/2316-P001.exe"
+# From the program's folder, where the notepad.exe stand-in that shows the ReadMe lies.
+cd "$(dirname "$program")"
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a mono "$program" "$@"
 else
