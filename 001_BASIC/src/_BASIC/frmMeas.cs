@@ -602,6 +602,10 @@ namespace _BASIC
         /// </summary>
         internal void MesswertErfassen()
         {
+            if (!bolMessungLaeuft)
+            {
+                return;
+            }
             CFormat myFormat = new CFormat();
             CGlobal.MeasValueState enuZustand = CGlobal.MeasValueState.NoValue;
             CMesswert messwert = null;
@@ -845,6 +849,7 @@ namespace _BASIC
         /// </summary>
         private void ProtokollDateiSignieren(string strDatei)
         {
+            new CFile().SignFile(strDatei);
         }
 
         /// <summary>
