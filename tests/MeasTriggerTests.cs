@@ -3,13 +3,18 @@ using System.Globalization;
 using System.Threading;
 using _BASIC;
 using MyMeasTrigger;
+using Microsoft.Win32;
 using MyRegistry;
 using Xunit;
 
 // The trigger rules of CMeasTrigger as frmMeas drives them: one MessenOk per poll with the
 // elapsed seconds, the value in ohm, the number of values kept so far and the reading state.
+// Alone, since these tests share the registry settings and CGlobal.GlobalSerial.
+[CollectionDefinition("MeasSettings", DisableParallelization = true)]
+public class MeasSettingsCollection { }
+
 [Collection("MeasSettings")]
-public class MeasTriggerTests
+public class MeasTriggerTests : IDisposable
 {
     private const CGlobal.MeasValueState New = CGlobal.MeasValueState.NewValue;
     private const CGlobal.MeasValueState None = CGlobal.MeasValueState.NoValue;
@@ -33,6 +38,24 @@ public class MeasTriggerTests
         CMeasTrigger trigger = new CMeasTrigger();
         trigger.Init();
         return trigger;
+    }
+
+    /// <summary>Removes the measurement settings the tests wrote, so the defaults apply again.</summary>
+    internal static void ClearSettings()
+    {
+        using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\seldetec\2316-P001\Settings", true))
+        {
+            foreach (string name in key?.GetValueNames() ?? new string[0])
+            {
+                if (name.StartsWith("Measurement") || name.StartsWith("Measdata"))
+                    key.DeleteValue(name);
+            }
+        }
+    }
+
+    public void Dispose()
+    {
+        ClearSettings();
     }
 
     [Fact]
