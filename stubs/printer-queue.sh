@@ -11,10 +11,10 @@ if ! command -v lpadmin >/dev/null 2>&1 || ! command -v cupsd >/dev/null 2>&1; t
     apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq cups-daemon cups-client >/dev/null
 fi
 # The scheduler (it puts itself in the background).
-if ! lpstat -r >/dev/null 2>&1; then
+if ! lpstat -r 2>/dev/null | grep -q "is running"; then
     cupsd
     i=0
-    while ! lpstat -r >/dev/null 2>&1 && [ $i -lt 20 ]; do sleep 0.5; i=$((i + 1)); done
+    while ! lpstat -r 2>/dev/null | grep -q "is running" && [ $i -lt 20 ]; do sleep 0.5; i=$((i + 1)); done
 fi
 if ! lpstat -p "$QUEUE" >/dev/null 2>&1; then
     lpadmin -p "$QUEUE" -E -v file:///dev/null -m raw 2>/dev/null

@@ -192,6 +192,36 @@ public class DeviceTests : IClassFixture<DeviceLink>
         Assert.True(values.GetWiderstandswert(1) > values.GetWiderstandswert(11));
     }
 
+    [Fact]
+    public void CoolingCurveWindowOpensDrawsTheReadCurveAndRedrawsInTheChosenUnit()
+    {
+        Send("*RST");
+        Send("CCUR:TIME:END 20");
+        Send("CCUR:TIME:DELT 2");
+        new MyRegistry.CRegistry().SetSetupValueHKCU("Settings", "CoolingCurveUnit", 0);
+        var fmt = new MyFormat.CFormat();
+        double[] kohm = Enumerable.Range(1, 11)
+            .Select(i => fmt.ConvertStringToDouble(fmt.GetIndexedParameterFromString(Query("CCUR:DATA? " + i), 3, ",", ""), -1)).ToArray();
+
+        using (var f = new frmAbkuehlkurve())
+        {
+            f.Show();
+            // Mono reports an exception in Load and disposes the form instead of throwing.
+            Assert.False(f.IsDisposed);
+            ((System.Windows.Forms.Button)f.Controls.Find("cmdDatenloggerAuslesen", true)[0]).PerformClick();
+            var graph = f.Controls.Find("cwGraph", true)[0];
+            var points = (System.Collections.Generic.List<System.Drawing.PointF>)graph.GetType()
+                .GetField("points", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(graph);
+            Assert.Equal(Enumerable.Range(0, 11).Select(i => 2f * i), points.Select(p => p.X));
+            Assert.All(points.Select((p, i) => p.Y / kohm[i]), r => Assert.InRange(r, 0.99999, 1.00001));
+
+            // Index 2 is Ohm: the device's KOHM values times 1000.
+            ((System.Windows.Forms.ComboBox)f.Controls.Find("cboUnit", true)[0]).SelectedIndex = 2;
+            Assert.All(points.Select((p, i) => p.Y / kohm[i]), r => Assert.InRange(r, 999.99, 1000.01));
+            f.Close();
+        }
+    }
+
     /// <summary>Sends txtSend as the command line window does and returns its reply list.</summary>
     private static object[] CommandLine(string text)
     {

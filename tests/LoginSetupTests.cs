@@ -21,8 +21,8 @@ public class LoginSetupTests
     }
 
     // CPasswort and frmSetup show modal message boxes. A UI timer, which ticks inside their
-    // modal loop, closes them; the result is how many were shown while act ran.
-    static int ClosingMessageBoxes(Action act)
+    // modal loop, closes them with answer; the result is how many were shown while act ran.
+    internal static int ClosingMessageBoxes(Action act, DialogResult answer = DialogResult.Cancel)
     {
         var seen = new System.Collections.Generic.HashSet<Form>();
         var timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -31,7 +31,7 @@ public class LoginSetupTests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
             {
                 if (f.GetType().Name.Contains("MessageBox") && seen.Add(f))
-                    f.Close();
+                    f.DialogResult = answer;
             }
         };
         timer.Start();

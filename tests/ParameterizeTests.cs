@@ -93,6 +93,39 @@ public class ParameterizeTests
         }
     }
 
+    [Fact]
+    public void DroppedProgramIsACopyThatKeepsItsOwnNumber()
+    {
+        CGlobal.E_ParameterSource = CGlobal.ParaSource.New;
+        var f = new frmParameterize();
+        f.DeviceSettings.initBasicSettings(true);
+        f.DeviceSettings.initInfoSettings(true);
+        f.DeviceSettings.initProgramSettings(true, 0);
+        f.DeviceSettings.ProgRef(0).CALC_LIM_CONT_DATA = 999;
+        try
+        {
+            f.Show();
+            // The drop of program 0 onto program 3, its question answered Yes, then the confirmation.
+            Assert.Equal(2, LoginSetupTests.ClosingMessageBoxes(() =>
+                typeof(frmParameterize).GetMethod("MouseMoveErfassen", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(f, new object[] { (byte)0, (byte)3 }), DialogResult.Yes));
+            Assert.Equal(999, f.DeviceSettings.ProgRef(3).CALC_LIM_CONT_DATA);
+
+            // Opening program 3 in its editor, then an edit there.
+            f.DeviceSettings.initProgramSettings(false, 3);
+            f.DeviceSettings.ProgRef(3).CALC_LIM_CONT_DATA = 42;
+            Assert.Equal(999, f.DeviceSettings.ProgRef(0).CALC_LIM_CONT_DATA);
+            Assert.Equal(0, f.DeviceSettings.ProgRef(0).ProgrammNo);
+            Assert.Equal(3, f.DeviceSettings.ProgRef(3).ProgrammNo);
+        }
+        finally
+        {
+            f.DialogResult = DialogResult.OK;
+            f.Close();
+            f.Dispose();
+        }
+    }
+
     class Box : CRestrictedTextBox
     {
         public bool Refuses(char c)

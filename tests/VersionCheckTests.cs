@@ -48,6 +48,10 @@ public class VersionCheckTests
             Assert.Equal(3, label.Links.Count);
             Assert.Equal("http://www.updates.example/updateservice/Download/2316-P001-2.1.zip", label.Links[0].LinkData);
             Assert.Equal("updates@updates.example", label.Links[2].LinkData);
+            // The dialog fits its text: on the screen, the label as high as its lines, within one 8-pixel step.
+            Assert.True(f.Top >= 0 && f.Bottom <= Screen.PrimaryScreen.Bounds.Height, f.Bounds.ToString());
+            int textHeight = TextRenderer.MeasureText(label.Text, label.Font).Height;
+            Assert.InRange(label.Height, textHeight - 8, textHeight + 8);
         }
         finally
         {

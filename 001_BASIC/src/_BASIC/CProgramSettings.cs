@@ -81,6 +81,17 @@ namespace _BASIC
         {
         }
 
+        /// <summary>
+        /// A new instance with this program's values under the program number bytProgrammNo, so
+        /// a copied slot keeps its own object. Every field is a value or a string.
+        /// </summary>
+        public CProgramSettings Copy(byte bytProgrammNo)
+        {
+            CProgramSettings copy = (CProgramSettings)this.MemberwiseClone();
+            copy.ProgrammNo = bytProgrammNo;
+            return copy;
+        }
+
         public byte ProgrammNo
         {
             get

@@ -787,10 +787,9 @@ namespace _BASIC
         private void cboUnit_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // The unit list is also set from the registry in Load, before any data exists.
-            // SelectGraphType dereferences dataLogger, so redraws are skipped while the form is
-            // not visible. Once it is visible, the combo is only enabled after a successful read
-            // or load.
-            if (this.Visible == false)
+            // SelectGraphType dereferences dataLogger, so redraws are skipped while there is no
+            // data. The combo is only enabled after a successful read or load.
+            if (dataLogger == null)
             {
                 return;
             }

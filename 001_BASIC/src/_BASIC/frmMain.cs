@@ -2348,7 +2348,7 @@ namespace _BASIC
 			try
 			{
 				System.Diagnostics.Process.Start ( "notepad.exe" , 
-					CGlobal.Str_AppPath + @"\ReadMe\" + CGlobal.Lang.Get ( 2716 ) );
+					"\"" + CGlobal.Str_AppPath + @"\ReadMe\" + CGlobal.Lang.Get ( 2716 ) + "\"" );
 			}
 			catch
 			{

@@ -778,70 +778,70 @@ namespace _BASIC
                 switch (bytNach)
                 {
                     case 0:
-                        DeviceSettings.program0 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program0 = DeviceSettings.ProgRef(bytVon).Copy(0);
                         // The slot name is kept in the basic settings, apart from the program
                         // data. It has to be copied separately, or the target slot would keep its
                         // old name.
                         DeviceSettings.basic.Set_MEM_STAT_NAME(0, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 1:
-                        DeviceSettings.program1 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program1 = DeviceSettings.ProgRef(bytVon).Copy(1);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(1, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 2:
-                        DeviceSettings.program2 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program2 = DeviceSettings.ProgRef(bytVon).Copy(2);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(2, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 3:
-                        DeviceSettings.program3 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program3 = DeviceSettings.ProgRef(bytVon).Copy(3);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(3, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 4:
-                        DeviceSettings.program4 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program4 = DeviceSettings.ProgRef(bytVon).Copy(4);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(4, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 5:
-                        DeviceSettings.program5 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program5 = DeviceSettings.ProgRef(bytVon).Copy(5);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(5, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 6:
-                        DeviceSettings.program6 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program6 = DeviceSettings.ProgRef(bytVon).Copy(6);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(6, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 7:
-                        DeviceSettings.program7 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program7 = DeviceSettings.ProgRef(bytVon).Copy(7);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(7, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 8:
-                        DeviceSettings.program8 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program8 = DeviceSettings.ProgRef(bytVon).Copy(8);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(8, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 9:
-                        DeviceSettings.program9 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program9 = DeviceSettings.ProgRef(bytVon).Copy(9);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(9, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 10:
-                        DeviceSettings.program10 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program10 = DeviceSettings.ProgRef(bytVon).Copy(10);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(10, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 11:
-                        DeviceSettings.program11 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program11 = DeviceSettings.ProgRef(bytVon).Copy(11);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(11, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 12:
-                        DeviceSettings.program12 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program12 = DeviceSettings.ProgRef(bytVon).Copy(12);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(12, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 13:
-                        DeviceSettings.program13 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program13 = DeviceSettings.ProgRef(bytVon).Copy(13);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(13, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 14:
-                        DeviceSettings.program14 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program14 = DeviceSettings.ProgRef(bytVon).Copy(14);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(14, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                     case 15:
-                        DeviceSettings.program15 = DeviceSettings.ProgRef(bytVon);
+                        DeviceSettings.program15 = DeviceSettings.ProgRef(bytVon).Copy(15);
                         DeviceSettings.basic.Set_MEM_STAT_NAME(15, DeviceSettings.basic.Get_MEM_STAT_NAME(bytVon));
                         break;
                 }

@@ -213,8 +213,8 @@ namespace _BASIC
 							
 			txtText.Text = llbText.Text;
 			// The hidden multiline txtText only splits the text into lines, e.g. 4 lines with
-			// PreferredHeight 16 give 4 * 13 = 52.
-			int LabTextHeight = txtText.Lines.Length * (llbText.PreferredHeight - 3);
+			// a font height of 13 give 4 * 13 = 52.
+			int LabTextHeight = txtText.Lines.Length * llbText.Font.Height;
 			
 // **** LabelHight ist zu klein: die einzelnen Objekte hochschieben 
 // **** und vergrößern (pro Zeile eine "Zeile" (8 bzw. nPixel Pixel) höher)			
