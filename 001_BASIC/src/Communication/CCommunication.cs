@@ -494,9 +494,9 @@ namespace Communication
 					bolRetVal = CGlobal.GlobalSerial.SendReceiveCommand("SCAL:PT100?", out teststring);
 					if (bolRetVal == true)
 					{		
-						DeviceSettings.basic.SCAL_PT100_R0 = df.ConvertStringToDouble(df.GetIndexedParameterFromString(teststring, 1, ",", DeviceSettings.basic.SCAL_VOLT_USpg.ToString()), DeviceSettings.basic.SCAL_VOLT_USpg);
-						DeviceSettings.basic.SCAL_PT100_A  = df.ConvertStringToDouble(df.GetIndexedParameterFromString(teststring, 2, ",", DeviceSettings.basic.SCAL_VOLT_OSpg.ToString()), DeviceSettings.basic.SCAL_VOLT_OSpg);
-						DeviceSettings.basic.SCAL_PT100_B  = df.ConvertStringToDouble(df.GetIndexedParameterFromString(teststring, 3, ",", DeviceSettings.basic.SCAL_VOLT_UTemp.ToString()), DeviceSettings.basic.SCAL_VOLT_UTemp);
+						DeviceSettings.basic.SCAL_PT100_R0 = df.ConvertStringToDouble(df.GetIndexedParameterFromString(teststring, 1, ",", DeviceSettings.basic.SCAL_PT100_R0.ToString()), DeviceSettings.basic.SCAL_PT100_R0);
+						DeviceSettings.basic.SCAL_PT100_A  = df.ConvertStringToDouble(df.GetIndexedParameterFromString(teststring, 2, ",", DeviceSettings.basic.SCAL_PT100_A.ToString()), DeviceSettings.basic.SCAL_PT100_A);
+						DeviceSettings.basic.SCAL_PT100_B  = df.ConvertStringToDouble(df.GetIndexedParameterFromString(teststring, 3, ",", DeviceSettings.basic.SCAL_PT100_B.ToString()), DeviceSettings.basic.SCAL_PT100_B);
 					}
 
 					if(ProcessIncrementOk(bolRetVal) == false)
@@ -1050,6 +1050,7 @@ namespace Communication
 			MyFormat.CFormat df = new MyFormat.CFormat();
 			string teststring = "";
 			bool bolRetVal= true;
+			bool bolException = false;
 			// Steps are counted again from zero on the object passed in, so the caller's settings
 			// object gets the new total.
 			DeviceSettings.intTotalSteps = 0;
@@ -1186,7 +1187,7 @@ namespace Communication
 
 				// -------------------------------------------
 				// Schreiben der BasicSettings
-				if(bolAllowSet_Basic)
+				if(bolAllowSet_Basic && DeviceSettings.basic.ParameterChecked)
 				{
 					// An empty station name is not sent.
 					if(DeviceSettings.basic.SYST_STAN.Length > 0)
@@ -1236,7 +1237,7 @@ namespace Communication
 
 				// ------------------------------------------------
 				// Zugriffsberechtigung ändern
-				if(bolAllowSet_Zugriffsberechtigung)
+				if(bolAllowSet_Zugriffsberechtigung && DeviceSettings.basic.ParameterChecked)
 				{
 					// Both values are zero-padded to four digits, for example 42 becomes "0042".
 					teststring = this.DeviceSettings.basic.SYST_PASS_Zugr.ToString("0000") + "," +
@@ -1258,7 +1259,7 @@ namespace Communication
 
 				//-------------------------------------------------
 				// Temperaturkoeffizienten
-				if(bolAllowSet_BdefTempKoef)
+				if(bolAllowSet_BdefTempKoef && DeviceSettings.basic.ParameterChecked)
 				{
 					for(byte id=0; id <= 7; id++)
 					{
@@ -1511,13 +1512,17 @@ namespace Communication
 
 			catch
 			{
+				bolException = true;
 			} // catch
 
 			finally
 			{
 				// ursprünglichen Speicherplatz wieder aktivieren
-				bolRetVal = CGlobal.GlobalSerial.SendCommand("*RCL " + DeviceSettings.basic.RCL.ToString());
-				if (!ProgressDialog.IsErrorOccured())
+				if (DeviceSettings != null)
+				{
+					bolRetVal = CGlobal.GlobalSerial.SendCommand("*RCL " + DeviceSettings.basic.RCL.ToString());
+				}
+				if (!ProgressDialog.IsErrorOccured() && !bolException)
 				{
 					bolRetVal = true;
 				}
