@@ -535,6 +535,7 @@ namespace MyRegistry
             string strResult = "0";
             string strHelp = "";
             int cntSerialInterfaces = 0;
+            int cntAppended = 0;
             int i = 0;
             
             try
@@ -579,6 +580,7 @@ namespace MyRegistry
                                 // there can be fewer entries than the count.
                                 if (strFriendlyName.Length > 0)
                                 {
+                                    cntAppended++;
                                     strResult = strResult + ((char)3).ToString() + clsFormat.RemoveAlphaChars(strHelp) + ((char)3).ToString() + strFriendlyName;                                    
                                 }
                             }
@@ -590,11 +592,11 @@ namespace MyRegistry
                     if (cntSerialInterfaces > 1)
                     {
 
-                        // Sorts by port number. iPos runs 1, 2, 3 … and each pass copies the entry
+                        // Sorts by port number. iPos runs 1, 2, 3 … and each pass copies the entries
                         // whose port equals iPos. Example: count 2 with ports 3 and 1 in that
                         // order. iPos 1 copies port 1, iPos 2 finds nothing, iPos 3 copies port 3,
-                        // giving the fields 2, 1, name, 3, name. The loop ends only once count
-                        // entries have been copied, so the passes run up to the highest port
+                        // giving the fields 2, 1, name, 3, name. The loop ends only once all
+                        // appended entries have been copied, so the passes run up to the highest port
                         // number.
                         i=0;
                         string strtemp;
@@ -606,9 +608,9 @@ namespace MyRegistry
                         iPos = 1;
                         i=1;                        
 
-                        while (i<=cntSerialInterfaces)
+                        while (i<=cntAppended)
                         {
-                            for (int j = 1; j<=cntSerialInterfaces; j++)
+                            for (int j = 1; j<=cntAppended; j++)
                             {
                                 // The lookups take field 2j as the j-th port number and field 2j+1
                                 // as its name.
@@ -620,7 +622,10 @@ namespace MyRegistry
                                     strResultHelp = strResultHelp + ((char)3).ToString() + strPort 
                                                      + ((char)3).ToString() + clsFormat.GetIndexedParameterFromString(strResult,(j*2)+1,((char)3).ToString(),"");
                                     i++;
-                                    break;
+                                    if (i > cntAppended)
+                                    {
+                                        break;
+                                    }
                                 }
                             }
 
