@@ -210,6 +210,8 @@ namespace Serial
                     return false;
             }
             // A new MSComm object is created on every call.
+            if (RsPort != null && RsPort.PortOpen)
+                RsPort.PortOpen = false;
             RsPort = new MSCommLib.MSCommClass();
             try
             {
@@ -298,6 +300,7 @@ namespace Serial
                 try
                 {
                     RsPort.PortOpen = true;
+                    bolPortOpen = true;
                 }
                 catch
                 {
