@@ -44,6 +44,7 @@ namespace _BASIC
 			bolKalibrierdatumAktualisieren = KalibrierdatumAktualisieren;
 			bolSeriennummerVergeben     = SeriennummerVergeben;
 			bolGeraeteTypEinstellen     = GeraeteTypEinstellen;
+			intSchritteInsgesamt        = 0;
 			if(bolWiderstaendeJustieren == true)
 				intSchritteInsgesamt = intSchritteInsgesamt + 9;
 			if(bolPt100Justieren == true)
