@@ -850,7 +850,7 @@ namespace _BASIC
 
                 // The position is counted over all non-empty captions of the section.
                 intComboIndex = GetComboBoxIndexVonBeschreibung(strResult, strSektion);
-                if (intComboIndex < 0)
+                if (intComboIndex < 0 || intComboIndex >= comboBox.Items.Count)
                 {
                     comboBox.SelectedIndex = 0;
                     comboBox.Items.Add(CGlobal.Lang.Get(2856));
@@ -867,7 +867,7 @@ namespace _BASIC
             {
                 // Benutzer wechselt selbst manuell über Combobox in einen anderen Eintrag
                 comboBox.SelectedIndex = intComboIndex;
-                intEintragNummerAnzeigemodus = GetEintragNummerVonComboBoxIndex(intComboIndex, strSektion);
+                intEintragNummerAnzeigemodus = GetEintragNummerVonComboBoxIndex(intComboIndex + 1, strSektion);
             }
 
             // With slot 0 the defaults above stay unless the file holds keys ending in 0.
