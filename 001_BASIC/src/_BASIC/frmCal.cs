@@ -1086,19 +1086,23 @@ namespace _BASIC
 			}
 			if (CalProc.AbgleichSchritt == 14 && !CalProc.KalibrierdatumEinstellen())
 			{
-				CalProc.AbgleichSchritt = 12;
+				CalProc.AbgleichSchritt = 13;
 			}
-			// Coming back from step 14 with no pyrometer adjustment jumps straight to the PT100
-			// low point.
+			// Coming back from step 14 with no pyrometer adjustment falls through to the PT100
+			// checks at step 11.
 			if (CalProc.AbgleichSchritt == 13 && !CalProc.PyrometerJustieren())
 			{
-				CalProc.AbgleichSchritt = 10;
+				CalProc.AbgleichSchritt = 11;
 			}
 			// Going back never lands on a high step. With the pyrometer selected, step 13 turns
 			// into 12 so the pair is taken again from its low point.
 			if (CalProc.AbgleichSchritt == 13)
 			{
 				CalProc.AbgleichSchritt = 12;
+				if (CalProc.BereichErledigt(12))
+				{
+					intAbgleichSchritt += -1;
+				}
 			}
 			if (CalProc.AbgleichSchritt == 11 && !CalProc.Pt100Justieren())
 			{
@@ -1108,6 +1112,10 @@ namespace _BASIC
 			if (CalProc.AbgleichSchritt == 11)
 			{
 				CalProc.AbgleichSchritt = 10;
+				if (CalProc.BereichErledigt(10))
+				{
+					intAbgleichSchritt += -1;
+				}
 			}
 			// Without resistance adjustment there is nothing before step 10, so the walk returns
 			// to the start page (step 0).
