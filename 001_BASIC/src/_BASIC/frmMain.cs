@@ -1020,7 +1020,6 @@ namespace _BASIC
 			this.lnkImgButton1.Text = "Neue Geräteparameter";
 			this.lnkImgButton1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 			this.lnkImgButton1.Click += new System.EventHandler(this.lnkImgButton1_Click);
-			this.lnkImgButton1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkImgButton1_LinkClicked);
 			// 
 			// panButton1
 			// 
