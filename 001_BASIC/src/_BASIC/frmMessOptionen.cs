@@ -1245,6 +1245,7 @@ namespace _BASIC
 			}
 			if(objRegistry.GetSetupValueHKCU("Settings", "MeasurementStartTriggerTime", 0) == 1)
 			{
+				datStartTriggerDatumUhrzeit.Value = System.DateTime.FromOADate(System.Convert.ToDouble(objFormat.ConvertDeviceDoubleStringToSystemDoubleString(objRegistry.GetSetupStringHKCU("Settings", "MeasurementStartTriggerTimeDateValue", objFormat.ConvertSystemDoubleStringToDeviceDoubleString(System.Convert.ToString(System.DateTime.Now.ToOADate()))))));
 				chkStartTriggerStartzeit.Checked = true;
 			}
 			else
