@@ -25,10 +25,17 @@ namespace _BASIC {
 			bolFormGeladen = true;
 		}
 		
+		private bool bolImClosingHandler;
+		
 		private void frmParameterize_Closing(System.Object sender, System.ComponentModel.CancelEventArgs e) {
 		 	
-			if (!(frmParameterizeAbbrechen())) {
-				e.Cancel = true;
+			bolImClosingHandler = true;
+			try {
+				if (!(frmParameterizeAbbrechen())) {
+					e.Cancel = true;
+				}
+			} finally {
+				bolImClosingHandler = false;
 			}
 		}
 		
@@ -50,7 +57,7 @@ namespace _BASIC {
 			// Closing handler.
 			functionReturnValue = MessageClass.DialogBeenden(this, bolEinstellungenGeaendert);
 			
-			if (functionReturnValue) {
+			if (functionReturnValue && !bolImClosingHandler) {
 				this.Close();
 			}
 			
