@@ -433,7 +433,7 @@ namespace _BASIC
 
         private void cmdProgram1_MouseUp(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            ProgrammDialogAnzeigen(1, chkProgram0.Checked);
+            ProgrammDialogAnzeigen(1, chkProgram1.Checked);
         }
 
         /// <summary>
@@ -523,85 +523,92 @@ namespace _BASIC
         private void cmdProgram0_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
             // DragEnter accepts any text, including text dragged in from other applications.
-            // Convert.ToByte accepts only an integer string from 0 to 255. Anything else throws
-            // here, before MouseMoveErfassen is reached. The second argument is always this
+            // Only an integer string from 0 to 255 is accepted. Anything else is ignored, and
+            // MouseMoveErfassen is not reached. The second argument is always this
             // button's own slot.
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 0);
+            ProgrammAblegen(e, 0);
         }
 
         private void cmdProgram1_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 1);
+            ProgrammAblegen(e, 1);
         }
 
         private void cmdProgram2_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 2);
+            ProgrammAblegen(e, 2);
         }
 
         private void cmdProgram3_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 3);
+            ProgrammAblegen(e, 3);
         }
 
         private void cmdProgram4_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 4);
+            ProgrammAblegen(e, 4);
         }
 
         private void cmdProgram5_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 5);
+            ProgrammAblegen(e, 5);
         }
 
         private void cmdProgram6_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 6);
+            ProgrammAblegen(e, 6);
         }
 
         private void cmdProgram7_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 7);
+            ProgrammAblegen(e, 7);
         }
 
         private void cmdProgram8_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 8);
+            ProgrammAblegen(e, 8);
         }
 
         private void cmdProgram9_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 9);
+            ProgrammAblegen(e, 9);
         }
 
         private void cmdProgram10_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 10);
+            ProgrammAblegen(e, 10);
         }
 
         private void cmdProgram11_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 11);
+            ProgrammAblegen(e, 11);
         }
 
         private void cmdProgram12_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 12);
+            ProgrammAblegen(e, 12);
         }
 
         private void cmdProgram13_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 13);
+            ProgrammAblegen(e, 13);
         }
 
         private void cmdProgram14_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 14);
+            ProgrammAblegen(e, 14);
         }
 
         private void cmdProgram15_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 15);
+            ProgrammAblegen(e, 15);
+        }
+
+        private void ProgrammAblegen(System.Windows.Forms.DragEventArgs e, byte bytNach)
+        {
+            byte bytVon;
+            if (byte.TryParse(Convert.ToString(e.Data.GetData(DataFormats.Text)), out bytVon))
+                MouseMoveErfassen(bytVon, bytNach);
         }
 
         /// <summary>
@@ -617,7 +624,7 @@ namespace _BASIC
             if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram0.Visible == bolEnabled)
             {
                 // The payload is the slot number as text, and the DragDrop handlers parse it back
-                // with Convert.ToByte. For example, dragging slot 3 onto slot 10 sends "3" and
+                // into a byte. For example, dragging slot 3 onto slot 10 sends "3" and
                 // ends in MouseMoveErfassen(3, 10). DoDragDrop does not return until the drag
                 // operation has ended.
                 cmdProgram0.DoDragDrop("0", DragDropEffects.Copy);
