@@ -472,6 +472,12 @@ namespace _BASIC
 						return false;
 					}
 					if (bolTestResult) {bolTestResult = CGlobal.GlobalSerial.SendCommand("*RST");};
+					if (!bolTestResult)
+					{
+						MessageBox.Show(CGlobal.GlobalSerial.GetErrorString(true),CGlobal.Lang.Get(4606),
+							MessageBoxButtons.OK, MessageBoxIcon.Stop);
+						return false;
+					}
 				}
 				// Meldung, dass das Ganze OK ging...
 				MessageBox.Show(CGlobal.Lang.Get(4608),CGlobal.Lang.Get(4607),MessageBoxButtons.OK, MessageBoxIcon.Information);
