@@ -2816,10 +2816,6 @@ namespace _BASIC
 			CMessage msg = new CMessage();
 	
 			bolReturn = msg.DialogBeenden(this, this.bolEinstellungenGeaendert);
-			if(bolReturn)
-			{
-				this.Close();
-			}
 			return bolReturn;
 		}
 
