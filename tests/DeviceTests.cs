@@ -156,10 +156,16 @@ public class DeviceTests : IClassFixture<DeviceLink>
         p3.CCUR_TIME_END = 30;
         p3.CCUR_AVER_COUN = 7;
 
+        // A set without its basic part, as a file holding only programs loads, leaves the
+        // device's basic settings as they are.
+        var programsOnly = new CDeviceSettings();
+        programsOnly.initAllSettings(programsOnly);
+        programsOnly.basic.SYST_STAN = "Prüfplatz 9";
         CGlobal.Bol_Master = true;
         try
         {
             Assert.True(new CCommunication().ParameterInDasGeraet(settings));
+            Assert.True(new CCommunication().ParameterInDasGeraet(programsOnly));
         }
         finally
         {
@@ -270,5 +276,31 @@ public class DeviceTests : IClassFixture<DeviceLink>
 
         var fmt = new MyFormat.CFormat();
         Assert.Equal("4711-08", fmt.GetIndexedParameterFromString(Query("*IDN?"), 3, ",", ""));
+
+        // frmCal's Back from the pyrometer's low page, with the PT100 low point done, passes
+        // the PT100 high page shown before and counts it off the bar too.
+        using (var cal = new frmCal())
+        {
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            Action<string> press = m => typeof(frmCal).GetMethod(m, flags).Invoke(cal, null);
+            var proc = (CCalibrationProcedure)typeof(frmCal).GetField("CalProc", flags).GetValue(cal);
+            Func<int> bar = () => (int)typeof(frmCal).GetField("intAbgleichSchritt", flags).GetValue(cal);
+            proc.InitNeueJustage(false, true, true, false, false, false);
+            proc.BereichErledigt(true, 10);
+            press("NaechsterSchritt");
+            press("NaechsterSchritt");
+            press("NaechsterSchritt");
+            Assert.Equal(12, proc.AbgleichSchritt);
+            press("SchrittZurueck");
+            Assert.Equal(10, proc.AbgleichSchritt);
+            Assert.Equal(1, bar());
+
+            // With only the serial number chosen, Back from its page returns to the start page.
+            proc.InitNeueJustage(false, false, false, false, true, false);
+            press("NaechsterSchritt");
+            Assert.Equal(15, proc.AbgleichSchritt);
+            press("SchrittZurueck");
+            Assert.Equal(0, proc.AbgleichSchritt);
+        }
     }
 }

@@ -86,6 +86,15 @@ public class MeasTriggerTests : IDisposable
         Assert.False(t.MessenOk(0, 1, 0, New));
         Assert.True(t.StartTriggerEin());
 
+        // The options dialog, confirmed as it opens, keeps the stored start time.
+        using (var f = new frmMessOptionen())
+        {
+            f.Show();
+            ((System.Windows.Forms.Button)f.Controls.Find("cmdOk", true)[0]).PerformClick();
+        }
+        t.SetInitFalse();
+        Assert.False(t.MessenOk(0, 1, 0, New));
+
         new CRegistry().SetSetupStringHKCU("Settings", "MeasurementStartTriggerTimeDateValue",
             DateTime.Now.AddMinutes(-1).ToOADate().ToString(CultureInfo.InvariantCulture));
         t.SetInitFalse();
