@@ -117,22 +117,22 @@ namespace _BASIC
                     objCommunication.SetProcessDialogToFront();
                 }
 
-                var _with1 = new frmProgram();
+                var ProgrammDialog = new frmProgram();
                 // The dialog works on the slot's settings as returned by ProgRef. The result is
                 // written back into the slot only when the dialog ends with OK.
-                _with1.ProgramSettings = DeviceSettings.ProgRef(bytProgram);
-                _with1.InfoSettings = DeviceSettings.info;
-                _with1.BasicSettings = DeviceSettings.basic;
+                ProgrammDialog.ProgramSettings = DeviceSettings.ProgRef(bytProgram);
+                ProgrammDialog.InfoSettings = DeviceSettings.info;
+                ProgrammDialog.BasicSettings = DeviceSettings.basic;
 
-                _with1.ShowDialog();
+                ProgrammDialog.ShowDialog();
                 // Cancelling or closing the dialog leaves the slot and the basic settings as they
                 // were after the device read above.
-                if (_with1.DialogResult == DialogResult.OK)
+                if (ProgrammDialog.DialogResult == DialogResult.OK)
                 {
                     switch (bytProgram)
                     {
                         case 0:
-                            DeviceSettings.program0 = _with1.ProgramSettings;
+                            DeviceSettings.program0 = ProgrammDialog.ProgramSettings;
                             // Checking and showing the checkbox marks the slot as confirmed. From
                             // then on, opening the slot skips the device read, and the slot can be
                             // dragged as a copy source.
@@ -140,84 +140,84 @@ namespace _BASIC
                             chkProgram0.Visible = true;
                             break;
                         case 1:
-                            DeviceSettings.program1 = _with1.ProgramSettings;
+                            DeviceSettings.program1 = ProgrammDialog.ProgramSettings;
                             chkProgram1.Checked = true;
                             chkProgram1.Visible = true;
                             break;
                         case 2:
-                            DeviceSettings.program2 = _with1.ProgramSettings;
+                            DeviceSettings.program2 = ProgrammDialog.ProgramSettings;
                             chkProgram2.Checked = true;
                             chkProgram2.Visible = true;
                             break;
                         case 3:
-                            DeviceSettings.program3 = _with1.ProgramSettings;
+                            DeviceSettings.program3 = ProgrammDialog.ProgramSettings;
                             chkProgram3.Checked = true;
                             chkProgram3.Visible = true;
                             break;
                         case 4:
-                            DeviceSettings.program4 = _with1.ProgramSettings;
+                            DeviceSettings.program4 = ProgrammDialog.ProgramSettings;
                             chkProgram4.Checked = true;
                             chkProgram4.Visible = true;
                             break;
                         case 5:
-                            DeviceSettings.program5 = _with1.ProgramSettings;
+                            DeviceSettings.program5 = ProgrammDialog.ProgramSettings;
                             chkProgram5.Checked = true;
                             chkProgram5.Visible = true;
                             break;
                         case 6:
-                            DeviceSettings.program6 = _with1.ProgramSettings;
+                            DeviceSettings.program6 = ProgrammDialog.ProgramSettings;
                             chkProgram6.Checked = true;
                             chkProgram6.Visible = true;
                             break;
                         case 7:
-                            DeviceSettings.program7 = _with1.ProgramSettings;
+                            DeviceSettings.program7 = ProgrammDialog.ProgramSettings;
                             chkProgram7.Checked = true;
                             chkProgram7.Visible = true;
                             break;
                         case 8:
-                            DeviceSettings.program8 = _with1.ProgramSettings;
+                            DeviceSettings.program8 = ProgrammDialog.ProgramSettings;
                             chkProgram8.Checked = true;
                             chkProgram8.Visible = true;
                             break;
                         case 9:
-                            DeviceSettings.program9 = _with1.ProgramSettings;
+                            DeviceSettings.program9 = ProgrammDialog.ProgramSettings;
                             chkProgram9.Checked = true;
                             chkProgram9.Visible = true;
                             break;
                         case 10:
-                            DeviceSettings.program10 = _with1.ProgramSettings;
+                            DeviceSettings.program10 = ProgrammDialog.ProgramSettings;
                             chkProgram10.Checked = true;
                             chkProgram10.Visible = true;
                             break;
                         case 11:
-                            DeviceSettings.program11 = _with1.ProgramSettings;
+                            DeviceSettings.program11 = ProgrammDialog.ProgramSettings;
                             chkProgram11.Checked = true;
                             chkProgram11.Visible = true;
                             break;
                         case 12:
-                            DeviceSettings.program12 = _with1.ProgramSettings;
+                            DeviceSettings.program12 = ProgrammDialog.ProgramSettings;
                             chkProgram12.Checked = true;
                             chkProgram12.Visible = true;
                             break;
                         case 13:
-                            DeviceSettings.program13 = _with1.ProgramSettings;
+                            DeviceSettings.program13 = ProgrammDialog.ProgramSettings;
                             chkProgram13.Checked = true;
                             chkProgram13.Visible = true;
                             break;
                         case 14:
-                            DeviceSettings.program14 = _with1.ProgramSettings;
+                            DeviceSettings.program14 = ProgrammDialog.ProgramSettings;
                             chkProgram14.Checked = true;
                             chkProgram14.Visible = true;
                             break;
                         case 15:
-                            DeviceSettings.program15 = _with1.ProgramSettings;
+                            DeviceSettings.program15 = ProgrammDialog.ProgramSettings;
                             chkProgram15.Checked = true;
                             chkProgram15.Visible = true;
                             break;
                     }
                     // The dialog can also change the basic settings, which include the slot names.
                     // They are taken back on OK whichever slot was edited.
-                    DeviceSettings.basic = _with1.BasicSettings;
+                    DeviceSettings.basic = ProgrammDialog.BasicSettings;
                     // The drag hint is shown once a slot has been confirmed, because from then on
                     // at least one slot can be dragged.
                     labProgramsCopyDragInfo.Visible = true;
