@@ -617,11 +617,10 @@ namespace _BASIC
         /// </summary>
         private void cmdProgram0_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
             // A slot can be dragged only with the left button held, and only while its checkbox is
             // visible. The checkbox becomes visible once the slot has been confirmed in its
             // dialog, so a slot that was never confirmed cannot be a copy source.
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram0.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram0.Visible)
             {
                 // The payload is the slot number as text, and the DragDrop handlers parse it back
                 // into a byte. For example, dragging slot 3 onto slot 10 sends "3" and
@@ -633,8 +632,7 @@ namespace _BASIC
 
         private void cmdProgram1_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram1.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram1.Visible)
             {
                 cmdProgram1.DoDragDrop("1", DragDropEffects.Copy);
             }
@@ -642,8 +640,7 @@ namespace _BASIC
 
         private void cmdProgram2_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram2.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram2.Visible)
             {
                 cmdProgram2.DoDragDrop("2", DragDropEffects.Copy);
             }
@@ -651,8 +648,7 @@ namespace _BASIC
 
         private void cmdProgram3_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram3.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram3.Visible)
             {
                 cmdProgram3.DoDragDrop("3", DragDropEffects.Copy);
             }
@@ -660,8 +656,7 @@ namespace _BASIC
 
         private void cmdProgram4_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram4.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram4.Visible)
             {
                 cmdProgram4.DoDragDrop("4", DragDropEffects.Copy);
             }
@@ -669,8 +664,7 @@ namespace _BASIC
 
         private void cmdProgram5_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram5.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram5.Visible)
             {
                 cmdProgram5.DoDragDrop("5", DragDropEffects.Copy);
             }
@@ -678,8 +672,7 @@ namespace _BASIC
 
         private void cmdProgram6_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram6.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram6.Visible)
             {
                 cmdProgram6.DoDragDrop("6", DragDropEffects.Copy);
             }
@@ -687,8 +680,7 @@ namespace _BASIC
 
         private void cmdProgram7_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram7.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram7.Visible)
             {
                 cmdProgram7.DoDragDrop("7", DragDropEffects.Copy);
             }
@@ -696,8 +688,7 @@ namespace _BASIC
 
         private void cmdProgram8_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram8.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram8.Visible)
             {
                 cmdProgram8.DoDragDrop("8", DragDropEffects.Copy);
             }
@@ -705,8 +696,7 @@ namespace _BASIC
 
         private void cmdProgram9_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram9.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram9.Visible)
             {
                 cmdProgram9.DoDragDrop("9", DragDropEffects.Copy);
             }
@@ -714,8 +704,7 @@ namespace _BASIC
 
         private void cmdProgram10_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram10.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram10.Visible)
             {
                 cmdProgram10.DoDragDrop("10", DragDropEffects.Copy);
             }
@@ -723,8 +712,7 @@ namespace _BASIC
 
         private void cmdProgram11_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram11.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram11.Visible)
             {
                 cmdProgram11.DoDragDrop("11", DragDropEffects.Copy);
             }
@@ -732,8 +720,7 @@ namespace _BASIC
 
         private void cmdProgram12_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram12.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram12.Visible)
             {
                 cmdProgram12.DoDragDrop("12", DragDropEffects.Copy);
             }
@@ -741,8 +728,7 @@ namespace _BASIC
 
         private void cmdProgram13_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram13.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram13.Visible)
             {
                 cmdProgram13.DoDragDrop("13", DragDropEffects.Copy);
             }
@@ -750,8 +736,7 @@ namespace _BASIC
 
         private void cmdProgram14_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram14.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram14.Visible)
             {
                 cmdProgram14.DoDragDrop("14", DragDropEffects.Copy);
             }
@@ -759,8 +744,7 @@ namespace _BASIC
 
         private void cmdProgram15_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram15.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram15.Visible)
             {
                 cmdProgram15.DoDragDrop("15", DragDropEffects.Copy);
             }
