@@ -177,31 +177,31 @@ namespace Serial
             intErrorCode = 0;
             switch (bytDataformat)
             {
-                case (byte)0:
+                case 0:
                     strConfig = "n,8,1";
 
                     break;
-                case (byte)1:
+                case 1:
                     strConfig = "o,8,1";
 
                     break;
-                case (byte)2:
+                case 2:
                     strConfig = "e,8,1";
 
                     break;
-                case (byte)3:
+                case 3:
                     strConfig = "n,8,2";
 
                     break;
-                case (byte)4:
+                case 4:
                     strConfig = "o,7,1";
 
                     break;
-                case (byte)5:
+                case 5:
                     strConfig = "e,7,1";
 
                     break;
-                case (byte)6:
+                case 6:
                     strConfig = "n,7,2";
 
                     break;
