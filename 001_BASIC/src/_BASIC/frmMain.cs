@@ -674,7 +674,7 @@ namespace _BASIC
 			// 
 			this.mnuMessenMessprotokollEntwurf.Index = 4;
 			this.mnuMessenMessprotokollEntwurf.Text = "Messprotokoll Entwurf...";
-			this.mnuMessenMessprotokollEntwurf.Click += new System.EventHandler(this.menuItem2_Click);
+			this.mnuMessenMessprotokollEntwurf.Click += new System.EventHandler(this.mnuMessenMessprotokollEntwurf_Click);
 			// 
 			// mnuSpecial
 			// 
@@ -1020,7 +1020,6 @@ namespace _BASIC
 			this.lnkImgButton1.Text = "Neue Geräteparameter";
 			this.lnkImgButton1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 			this.lnkImgButton1.Click += new System.EventHandler(this.lnkImgButton1_Click);
-			this.lnkImgButton1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkImgButton1_LinkClicked);
 			// 
 			// panButton1
 			// 
@@ -2565,7 +2564,7 @@ namespace _BASIC
 		}
 
 
-		private void menuItem2_Click(object sender, System.EventArgs e)
+		private void mnuMessenMessprotokollEntwurf_Click(object sender, System.EventArgs e)
 		{
 			string strFilename = "";
 

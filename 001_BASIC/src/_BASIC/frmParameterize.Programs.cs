@@ -117,22 +117,22 @@ namespace _BASIC
                     objCommunication.SetProcessDialogToFront();
                 }
 
-                var _with1 = new frmProgram();
+                var ProgrammDialog = new frmProgram();
                 // The dialog works on the slot's settings as returned by ProgRef. The result is
                 // written back into the slot only when the dialog ends with OK.
-                _with1.ProgramSettings = DeviceSettings.ProgRef(bytProgram);
-                _with1.InfoSettings = DeviceSettings.info;
-                _with1.BasicSettings = DeviceSettings.basic;
+                ProgrammDialog.ProgramSettings = DeviceSettings.ProgRef(bytProgram);
+                ProgrammDialog.InfoSettings = DeviceSettings.info;
+                ProgrammDialog.BasicSettings = DeviceSettings.basic;
 
-                _with1.ShowDialog();
+                ProgrammDialog.ShowDialog();
                 // Cancelling or closing the dialog leaves the slot and the basic settings as they
                 // were after the device read above.
-                if (_with1.DialogResult == DialogResult.OK)
+                if (ProgrammDialog.DialogResult == DialogResult.OK)
                 {
                     switch (bytProgram)
                     {
                         case 0:
-                            DeviceSettings.program0 = _with1.ProgramSettings;
+                            DeviceSettings.program0 = ProgrammDialog.ProgramSettings;
                             // Checking and showing the checkbox marks the slot as confirmed. From
                             // then on, opening the slot skips the device read, and the slot can be
                             // dragged as a copy source.
@@ -140,84 +140,84 @@ namespace _BASIC
                             chkProgram0.Visible = true;
                             break;
                         case 1:
-                            DeviceSettings.program1 = _with1.ProgramSettings;
+                            DeviceSettings.program1 = ProgrammDialog.ProgramSettings;
                             chkProgram1.Checked = true;
                             chkProgram1.Visible = true;
                             break;
                         case 2:
-                            DeviceSettings.program2 = _with1.ProgramSettings;
+                            DeviceSettings.program2 = ProgrammDialog.ProgramSettings;
                             chkProgram2.Checked = true;
                             chkProgram2.Visible = true;
                             break;
                         case 3:
-                            DeviceSettings.program3 = _with1.ProgramSettings;
+                            DeviceSettings.program3 = ProgrammDialog.ProgramSettings;
                             chkProgram3.Checked = true;
                             chkProgram3.Visible = true;
                             break;
                         case 4:
-                            DeviceSettings.program4 = _with1.ProgramSettings;
+                            DeviceSettings.program4 = ProgrammDialog.ProgramSettings;
                             chkProgram4.Checked = true;
                             chkProgram4.Visible = true;
                             break;
                         case 5:
-                            DeviceSettings.program5 = _with1.ProgramSettings;
+                            DeviceSettings.program5 = ProgrammDialog.ProgramSettings;
                             chkProgram5.Checked = true;
                             chkProgram5.Visible = true;
                             break;
                         case 6:
-                            DeviceSettings.program6 = _with1.ProgramSettings;
+                            DeviceSettings.program6 = ProgrammDialog.ProgramSettings;
                             chkProgram6.Checked = true;
                             chkProgram6.Visible = true;
                             break;
                         case 7:
-                            DeviceSettings.program7 = _with1.ProgramSettings;
+                            DeviceSettings.program7 = ProgrammDialog.ProgramSettings;
                             chkProgram7.Checked = true;
                             chkProgram7.Visible = true;
                             break;
                         case 8:
-                            DeviceSettings.program8 = _with1.ProgramSettings;
+                            DeviceSettings.program8 = ProgrammDialog.ProgramSettings;
                             chkProgram8.Checked = true;
                             chkProgram8.Visible = true;
                             break;
                         case 9:
-                            DeviceSettings.program9 = _with1.ProgramSettings;
+                            DeviceSettings.program9 = ProgrammDialog.ProgramSettings;
                             chkProgram9.Checked = true;
                             chkProgram9.Visible = true;
                             break;
                         case 10:
-                            DeviceSettings.program10 = _with1.ProgramSettings;
+                            DeviceSettings.program10 = ProgrammDialog.ProgramSettings;
                             chkProgram10.Checked = true;
                             chkProgram10.Visible = true;
                             break;
                         case 11:
-                            DeviceSettings.program11 = _with1.ProgramSettings;
+                            DeviceSettings.program11 = ProgrammDialog.ProgramSettings;
                             chkProgram11.Checked = true;
                             chkProgram11.Visible = true;
                             break;
                         case 12:
-                            DeviceSettings.program12 = _with1.ProgramSettings;
+                            DeviceSettings.program12 = ProgrammDialog.ProgramSettings;
                             chkProgram12.Checked = true;
                             chkProgram12.Visible = true;
                             break;
                         case 13:
-                            DeviceSettings.program13 = _with1.ProgramSettings;
+                            DeviceSettings.program13 = ProgrammDialog.ProgramSettings;
                             chkProgram13.Checked = true;
                             chkProgram13.Visible = true;
                             break;
                         case 14:
-                            DeviceSettings.program14 = _with1.ProgramSettings;
+                            DeviceSettings.program14 = ProgrammDialog.ProgramSettings;
                             chkProgram14.Checked = true;
                             chkProgram14.Visible = true;
                             break;
                         case 15:
-                            DeviceSettings.program15 = _with1.ProgramSettings;
+                            DeviceSettings.program15 = ProgrammDialog.ProgramSettings;
                             chkProgram15.Checked = true;
                             chkProgram15.Visible = true;
                             break;
                     }
                     // The dialog can also change the basic settings, which include the slot names.
                     // They are taken back on OK whichever slot was edited.
-                    DeviceSettings.basic = _with1.BasicSettings;
+                    DeviceSettings.basic = ProgrammDialog.BasicSettings;
                     // The drag hint is shown once a slot has been confirmed, because from then on
                     // at least one slot can be dragged.
                     labProgramsCopyDragInfo.Visible = true;
@@ -433,7 +433,7 @@ namespace _BASIC
 
         private void cmdProgram1_MouseUp(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            ProgrammDialogAnzeigen(1, chkProgram0.Checked);
+            ProgrammDialogAnzeigen(1, chkProgram1.Checked);
         }
 
         /// <summary>
@@ -523,85 +523,92 @@ namespace _BASIC
         private void cmdProgram0_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
             // DragEnter accepts any text, including text dragged in from other applications.
-            // Convert.ToByte accepts only an integer string from 0 to 255. Anything else throws
-            // here, before MouseMoveErfassen is reached. The second argument is always this
+            // Only an integer string from 0 to 255 is accepted. Anything else is ignored, and
+            // MouseMoveErfassen is not reached. The second argument is always this
             // button's own slot.
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 0);
+            ProgrammAblegen(e, 0);
         }
 
         private void cmdProgram1_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 1);
+            ProgrammAblegen(e, 1);
         }
 
         private void cmdProgram2_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 2);
+            ProgrammAblegen(e, 2);
         }
 
         private void cmdProgram3_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 3);
+            ProgrammAblegen(e, 3);
         }
 
         private void cmdProgram4_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 4);
+            ProgrammAblegen(e, 4);
         }
 
         private void cmdProgram5_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 5);
+            ProgrammAblegen(e, 5);
         }
 
         private void cmdProgram6_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 6);
+            ProgrammAblegen(e, 6);
         }
 
         private void cmdProgram7_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 7);
+            ProgrammAblegen(e, 7);
         }
 
         private void cmdProgram8_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 8);
+            ProgrammAblegen(e, 8);
         }
 
         private void cmdProgram9_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 9);
+            ProgrammAblegen(e, 9);
         }
 
         private void cmdProgram10_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 10);
+            ProgrammAblegen(e, 10);
         }
 
         private void cmdProgram11_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 11);
+            ProgrammAblegen(e, 11);
         }
 
         private void cmdProgram12_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 12);
+            ProgrammAblegen(e, 12);
         }
 
         private void cmdProgram13_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 13);
+            ProgrammAblegen(e, 13);
         }
 
         private void cmdProgram14_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 14);
+            ProgrammAblegen(e, 14);
         }
 
         private void cmdProgram15_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            MouseMoveErfassen(Convert.ToByte(e.Data.GetData(DataFormats.Text)), 15);
+            ProgrammAblegen(e, 15);
+        }
+
+        private void ProgrammAblegen(System.Windows.Forms.DragEventArgs e, byte bytNach)
+        {
+            byte bytVon;
+            if (byte.TryParse(Convert.ToString(e.Data.GetData(DataFormats.Text)), out bytVon))
+                MouseMoveErfassen(bytVon, bytNach);
         }
 
         /// <summary>
@@ -610,14 +617,13 @@ namespace _BASIC
         /// </summary>
         private void cmdProgram0_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
             // A slot can be dragged only with the left button held, and only while its checkbox is
             // visible. The checkbox becomes visible once the slot has been confirmed in its
             // dialog, so a slot that was never confirmed cannot be a copy source.
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram0.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram0.Visible)
             {
                 // The payload is the slot number as text, and the DragDrop handlers parse it back
-                // with Convert.ToByte. For example, dragging slot 3 onto slot 10 sends "3" and
+                // into a byte. For example, dragging slot 3 onto slot 10 sends "3" and
                 // ends in MouseMoveErfassen(3, 10). DoDragDrop does not return until the drag
                 // operation has ended.
                 cmdProgram0.DoDragDrop("0", DragDropEffects.Copy);
@@ -626,8 +632,7 @@ namespace _BASIC
 
         private void cmdProgram1_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram1.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram1.Visible)
             {
                 cmdProgram1.DoDragDrop("1", DragDropEffects.Copy);
             }
@@ -635,8 +640,7 @@ namespace _BASIC
 
         private void cmdProgram2_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram2.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram2.Visible)
             {
                 cmdProgram2.DoDragDrop("2", DragDropEffects.Copy);
             }
@@ -644,8 +648,7 @@ namespace _BASIC
 
         private void cmdProgram3_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram3.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram3.Visible)
             {
                 cmdProgram3.DoDragDrop("3", DragDropEffects.Copy);
             }
@@ -653,8 +656,7 @@ namespace _BASIC
 
         private void cmdProgram4_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram4.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram4.Visible)
             {
                 cmdProgram4.DoDragDrop("4", DragDropEffects.Copy);
             }
@@ -662,8 +664,7 @@ namespace _BASIC
 
         private void cmdProgram5_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram5.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram5.Visible)
             {
                 cmdProgram5.DoDragDrop("5", DragDropEffects.Copy);
             }
@@ -671,8 +672,7 @@ namespace _BASIC
 
         private void cmdProgram6_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram6.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram6.Visible)
             {
                 cmdProgram6.DoDragDrop("6", DragDropEffects.Copy);
             }
@@ -680,8 +680,7 @@ namespace _BASIC
 
         private void cmdProgram7_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram7.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram7.Visible)
             {
                 cmdProgram7.DoDragDrop("7", DragDropEffects.Copy);
             }
@@ -689,8 +688,7 @@ namespace _BASIC
 
         private void cmdProgram8_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram8.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram8.Visible)
             {
                 cmdProgram8.DoDragDrop("8", DragDropEffects.Copy);
             }
@@ -698,8 +696,7 @@ namespace _BASIC
 
         private void cmdProgram9_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram9.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram9.Visible)
             {
                 cmdProgram9.DoDragDrop("9", DragDropEffects.Copy);
             }
@@ -707,8 +704,7 @@ namespace _BASIC
 
         private void cmdProgram10_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram10.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram10.Visible)
             {
                 cmdProgram10.DoDragDrop("10", DragDropEffects.Copy);
             }
@@ -716,8 +712,7 @@ namespace _BASIC
 
         private void cmdProgram11_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram11.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram11.Visible)
             {
                 cmdProgram11.DoDragDrop("11", DragDropEffects.Copy);
             }
@@ -725,8 +720,7 @@ namespace _BASIC
 
         private void cmdProgram12_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram12.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram12.Visible)
             {
                 cmdProgram12.DoDragDrop("12", DragDropEffects.Copy);
             }
@@ -734,8 +728,7 @@ namespace _BASIC
 
         private void cmdProgram13_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram13.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram13.Visible)
             {
                 cmdProgram13.DoDragDrop("13", DragDropEffects.Copy);
             }
@@ -743,8 +736,7 @@ namespace _BASIC
 
         private void cmdProgram14_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram14.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram14.Visible)
             {
                 cmdProgram14.DoDragDrop("14", DragDropEffects.Copy);
             }
@@ -752,8 +744,7 @@ namespace _BASIC
 
         private void cmdProgram15_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            var bolEnabled = true;
-            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram15.Visible == bolEnabled)
+            if (eventArgs.Button == MouseButtons.Left & chkProgram15.Visible)
             {
                 cmdProgram15.DoDragDrop("15", DragDropEffects.Copy);
             }
