@@ -97,7 +97,7 @@ namespace Communication
 			int TotalSteps = 0;
 			// Saves the basic ParameterChecked flag so it can be put back at the end. During the
 			// read, the flag tells ProcessGetDeviceSettings whether the basic block is wanted.
-			bool bolBasicParameterChecked = true;
+			bool tempBackupWarningP3 = true;
 
 			//Auswerten, welche Geräteversion diese Software unterstützt
 			if ((param == CCommunication.ParVonGeraet.Basic) || (param == CCommunication.ParVonGeraet.Backup))
@@ -114,7 +114,7 @@ namespace Communication
 				DeviceSettings.initInfoSettings(false);
 				if (DeviceSettings.basic != null)
 				{
-					bolBasicParameterChecked = DeviceSettings.basic.ParameterChecked;
+					tempBackupWarningP3 = DeviceSettings.basic.ParameterChecked;
 					DeviceSettings.basic.ParameterChecked = false;
 				}
 
@@ -169,7 +169,7 @@ namespace Communication
 				else
 				{
 					// Puts back the ParameterChecked value saved before the read.
-					DeviceSettings.basic.ParameterChecked = bolBasicParameterChecked;
+					DeviceSettings.basic.ParameterChecked = tempBackupWarningP3;
 					return DeviceSettings;
 				}
 			}

@@ -795,11 +795,11 @@ namespace MyReportParameter
                     strHeader5_1 = _BASIC.CGlobal.Lang.Get(6015); /* MeßMethode */
                     if (deviceSettings.ProgRef(bytProgramCounter).SENS_FRES_RANG_AUTO == 0)
                     {
-                        strHeader5_2 = _BASIC.CGlobal.Lang.Get(1702); /* MeßMethode: ManualMode */
+                        strHeader5_2 = _BASIC.CGlobal.Lang.Get(1702); /* MeßMethode: AutoMode */
                     }
                     else
                     {
-                        strHeader5_2 = _BASIC.CGlobal.Lang.Get(1704); /* MeßMethode: AutoMode */
+                        strHeader5_2 = _BASIC.CGlobal.Lang.Get(1704); /* MeßMethode: ManualMode */
                     }
 
                     break;

@@ -177,31 +177,31 @@ namespace Serial
             intErrorCode = 0;
             switch (bytDataformat)
             {
-                case 0:
+                case (byte)0:
                     strConfig = "n,8,1";
 
                     break;
-                case 1:
+                case (byte)1:
                     strConfig = "o,8,1";
 
                     break;
-                case 2:
+                case (byte)2:
                     strConfig = "e,8,1";
 
                     break;
-                case 3:
+                case (byte)3:
                     strConfig = "n,8,2";
 
                     break;
-                case 4:
+                case (byte)4:
                     strConfig = "o,7,1";
 
                     break;
-                case 5:
+                case (byte)5:
                     strConfig = "e,7,1";
 
                     break;
-                case 6:
+                case (byte)6:
                     strConfig = "n,7,2";
 
                     break;

@@ -674,7 +674,7 @@ namespace _BASIC
 			// 
 			this.mnuMessenMessprotokollEntwurf.Index = 4;
 			this.mnuMessenMessprotokollEntwurf.Text = "Messprotokoll Entwurf...";
-			this.mnuMessenMessprotokollEntwurf.Click += new System.EventHandler(this.mnuMessenMessprotokollEntwurf_Click);
+			this.mnuMessenMessprotokollEntwurf.Click += new System.EventHandler(this.menuItem2_Click);
 			// 
 			// mnuSpecial
 			// 
@@ -2564,7 +2564,7 @@ namespace _BASIC
 		}
 
 
-		private void mnuMessenMessprotokollEntwurf_Click(object sender, System.EventArgs e)
+		private void menuItem2_Click(object sender, System.EventArgs e)
 		{
 			string strFilename = "";
 

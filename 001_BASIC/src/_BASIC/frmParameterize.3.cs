@@ -117,22 +117,22 @@ namespace _BASIC
                     objCommunication.SetProcessDialogToFront();
                 }
 
-                var ProgrammDialog = new frmProgram();
+                var _with1 = new frmProgram();
                 // The dialog works on the slot's settings as returned by ProgRef. The result is
                 // written back into the slot only when the dialog ends with OK.
-                ProgrammDialog.ProgramSettings = DeviceSettings.ProgRef(bytProgram);
-                ProgrammDialog.InfoSettings = DeviceSettings.info;
-                ProgrammDialog.BasicSettings = DeviceSettings.basic;
+                _with1.ProgramSettings = DeviceSettings.ProgRef(bytProgram);
+                _with1.InfoSettings = DeviceSettings.info;
+                _with1.BasicSettings = DeviceSettings.basic;
 
-                ProgrammDialog.ShowDialog();
+                _with1.ShowDialog();
                 // Cancelling or closing the dialog leaves the slot and the basic settings as they
                 // were after the device read above.
-                if (ProgrammDialog.DialogResult == DialogResult.OK)
+                if (_with1.DialogResult == DialogResult.OK)
                 {
                     switch (bytProgram)
                     {
                         case 0:
-                            DeviceSettings.program0 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program0 = _with1.ProgramSettings;
                             // Checking and showing the checkbox marks the slot as confirmed. From
                             // then on, opening the slot skips the device read, and the slot can be
                             // dragged as a copy source.
@@ -140,84 +140,84 @@ namespace _BASIC
                             chkProgram0.Visible = true;
                             break;
                         case 1:
-                            DeviceSettings.program1 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program1 = _with1.ProgramSettings;
                             chkProgram1.Checked = true;
                             chkProgram1.Visible = true;
                             break;
                         case 2:
-                            DeviceSettings.program2 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program2 = _with1.ProgramSettings;
                             chkProgram2.Checked = true;
                             chkProgram2.Visible = true;
                             break;
                         case 3:
-                            DeviceSettings.program3 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program3 = _with1.ProgramSettings;
                             chkProgram3.Checked = true;
                             chkProgram3.Visible = true;
                             break;
                         case 4:
-                            DeviceSettings.program4 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program4 = _with1.ProgramSettings;
                             chkProgram4.Checked = true;
                             chkProgram4.Visible = true;
                             break;
                         case 5:
-                            DeviceSettings.program5 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program5 = _with1.ProgramSettings;
                             chkProgram5.Checked = true;
                             chkProgram5.Visible = true;
                             break;
                         case 6:
-                            DeviceSettings.program6 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program6 = _with1.ProgramSettings;
                             chkProgram6.Checked = true;
                             chkProgram6.Visible = true;
                             break;
                         case 7:
-                            DeviceSettings.program7 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program7 = _with1.ProgramSettings;
                             chkProgram7.Checked = true;
                             chkProgram7.Visible = true;
                             break;
                         case 8:
-                            DeviceSettings.program8 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program8 = _with1.ProgramSettings;
                             chkProgram8.Checked = true;
                             chkProgram8.Visible = true;
                             break;
                         case 9:
-                            DeviceSettings.program9 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program9 = _with1.ProgramSettings;
                             chkProgram9.Checked = true;
                             chkProgram9.Visible = true;
                             break;
                         case 10:
-                            DeviceSettings.program10 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program10 = _with1.ProgramSettings;
                             chkProgram10.Checked = true;
                             chkProgram10.Visible = true;
                             break;
                         case 11:
-                            DeviceSettings.program11 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program11 = _with1.ProgramSettings;
                             chkProgram11.Checked = true;
                             chkProgram11.Visible = true;
                             break;
                         case 12:
-                            DeviceSettings.program12 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program12 = _with1.ProgramSettings;
                             chkProgram12.Checked = true;
                             chkProgram12.Visible = true;
                             break;
                         case 13:
-                            DeviceSettings.program13 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program13 = _with1.ProgramSettings;
                             chkProgram13.Checked = true;
                             chkProgram13.Visible = true;
                             break;
                         case 14:
-                            DeviceSettings.program14 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program14 = _with1.ProgramSettings;
                             chkProgram14.Checked = true;
                             chkProgram14.Visible = true;
                             break;
                         case 15:
-                            DeviceSettings.program15 = ProgrammDialog.ProgramSettings;
+                            DeviceSettings.program15 = _with1.ProgramSettings;
                             chkProgram15.Checked = true;
                             chkProgram15.Visible = true;
                             break;
                     }
                     // The dialog can also change the basic settings, which include the slot names.
                     // They are taken back on OK whichever slot was edited.
-                    DeviceSettings.basic = ProgrammDialog.BasicSettings;
+                    DeviceSettings.basic = _with1.BasicSettings;
                     // The drag hint is shown once a slot has been confirmed, because from then on
                     // at least one slot can be dragged.
                     labProgramsCopyDragInfo.Visible = true;
@@ -617,10 +617,11 @@ namespace _BASIC
         /// </summary>
         private void cmdProgram0_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
+            var bolEnabled = true;
             // A slot can be dragged only with the left button held, and only while its checkbox is
             // visible. The checkbox becomes visible once the slot has been confirmed in its
             // dialog, so a slot that was never confirmed cannot be a copy source.
-            if (eventArgs.Button == MouseButtons.Left & chkProgram0.Visible)
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram0.Visible == bolEnabled)
             {
                 // The payload is the slot number as text, and the DragDrop handlers parse it back
                 // into a byte. For example, dragging slot 3 onto slot 10 sends "3" and
@@ -632,7 +633,8 @@ namespace _BASIC
 
         private void cmdProgram1_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram1.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram1.Visible == bolEnabled)
             {
                 cmdProgram1.DoDragDrop("1", DragDropEffects.Copy);
             }
@@ -640,7 +642,8 @@ namespace _BASIC
 
         private void cmdProgram2_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram2.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram2.Visible == bolEnabled)
             {
                 cmdProgram2.DoDragDrop("2", DragDropEffects.Copy);
             }
@@ -648,7 +651,8 @@ namespace _BASIC
 
         private void cmdProgram3_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram3.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram3.Visible == bolEnabled)
             {
                 cmdProgram3.DoDragDrop("3", DragDropEffects.Copy);
             }
@@ -656,7 +660,8 @@ namespace _BASIC
 
         private void cmdProgram4_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram4.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram4.Visible == bolEnabled)
             {
                 cmdProgram4.DoDragDrop("4", DragDropEffects.Copy);
             }
@@ -664,7 +669,8 @@ namespace _BASIC
 
         private void cmdProgram5_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram5.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram5.Visible == bolEnabled)
             {
                 cmdProgram5.DoDragDrop("5", DragDropEffects.Copy);
             }
@@ -672,7 +678,8 @@ namespace _BASIC
 
         private void cmdProgram6_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram6.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram6.Visible == bolEnabled)
             {
                 cmdProgram6.DoDragDrop("6", DragDropEffects.Copy);
             }
@@ -680,7 +687,8 @@ namespace _BASIC
 
         private void cmdProgram7_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram7.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram7.Visible == bolEnabled)
             {
                 cmdProgram7.DoDragDrop("7", DragDropEffects.Copy);
             }
@@ -688,7 +696,8 @@ namespace _BASIC
 
         private void cmdProgram8_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram8.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram8.Visible == bolEnabled)
             {
                 cmdProgram8.DoDragDrop("8", DragDropEffects.Copy);
             }
@@ -696,7 +705,8 @@ namespace _BASIC
 
         private void cmdProgram9_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram9.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram9.Visible == bolEnabled)
             {
                 cmdProgram9.DoDragDrop("9", DragDropEffects.Copy);
             }
@@ -704,7 +714,8 @@ namespace _BASIC
 
         private void cmdProgram10_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram10.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram10.Visible == bolEnabled)
             {
                 cmdProgram10.DoDragDrop("10", DragDropEffects.Copy);
             }
@@ -712,7 +723,8 @@ namespace _BASIC
 
         private void cmdProgram11_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram11.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram11.Visible == bolEnabled)
             {
                 cmdProgram11.DoDragDrop("11", DragDropEffects.Copy);
             }
@@ -720,7 +732,8 @@ namespace _BASIC
 
         private void cmdProgram12_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram12.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram12.Visible == bolEnabled)
             {
                 cmdProgram12.DoDragDrop("12", DragDropEffects.Copy);
             }
@@ -728,7 +741,8 @@ namespace _BASIC
 
         private void cmdProgram13_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram13.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram13.Visible == bolEnabled)
             {
                 cmdProgram13.DoDragDrop("13", DragDropEffects.Copy);
             }
@@ -736,7 +750,8 @@ namespace _BASIC
 
         private void cmdProgram14_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram14.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram14.Visible == bolEnabled)
             {
                 cmdProgram14.DoDragDrop("14", DragDropEffects.Copy);
             }
@@ -744,7 +759,8 @@ namespace _BASIC
 
         private void cmdProgram15_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (eventArgs.Button == MouseButtons.Left & chkProgram15.Visible)
+            var bolEnabled = true;
+            if ((int)eventArgs.Button == (int)MouseButtons.Left & chkProgram15.Visible == bolEnabled)
             {
                 cmdProgram15.DoDragDrop("15", DragDropEffects.Copy);
             }
