@@ -176,6 +176,28 @@ public class DeviceTests : IClassFixture<DeviceLink>
     }
 
     [Fact]
+    public void ReadingProgram1KeepsTheConfirmedEditOfProgram0()
+    {
+        Send("*RST");
+        // frmParameterize's settings after program 0 was read, edited and confirmed with OK.
+        var settings = new CDeviceSettings();
+        settings.initBasicSettings(true);
+        settings.initInfoSettings(true);
+        settings.initProgramSettings(true, 0);
+        settings.program0.SENS_AVER_COUN = 42;
+        settings.program0.ParameterChecked = true;
+
+        // Opening program 1, as ProgrammDialogAnzeigen hands the form's settings over.
+        var com = new CCommunication();
+        com.SetDeviceSettings(settings);
+        Assert.NotNull(com.ParameterVonGeraet(CCommunication.ParVonGeraet.P1));
+
+        Assert.Equal(42, settings.program0.SENS_AVER_COUN);
+        Assert.True(settings.program0.ParameterChecked);
+        Assert.Equal(Query("SENS:AVER:COUN?"), settings.program1.SENS_AVER_COUN.ToString());
+    }
+
+    [Fact]
     public void CoolingCurveReadoutReturnsTheDevicePoints()
     {
         Send("*RST");

@@ -40,6 +40,8 @@ public class ReportTests
         f.DeviceSettings.program0.ParameterChecked = true;
         f.DeviceSettings.program0.CALC_LIM_UPP = 1.25;
         f.DeviceSettings.program0.CALC_LIM_LOW = 0.75;
+        f.DeviceSettings.program1.ParameterChecked = true;
+        f.DeviceSettings.program1.CALC_LIM_STAT = 1;
         try
         {
             f.Show();
@@ -57,9 +59,14 @@ public class ReportTests
         Assert.Contains("TBL_P5_2=LINE_7", text);
         Assert.Contains("TBL_P5_2=" + 1.25 + " ", text);
         Assert.Contains("TBL_P5_2=" + 0.75 + " ", text);
-        // Basic settings and program 0 each start a page.
+        // Basic settings, program 0 and program 1 each start a page.
         Assert.Contains("--- page 2 ---\tT_PAGE=", text);
-        Assert.DoesNotContain("--- page 3 ---", text);
+        Assert.DoesNotContain("--- page 4 ---", text);
+        // The comparator row: off in program 0 (default), on in program 1.
+        string[] pages = text.Split(new[] { "--- page 3 ---" }, StringSplitOptions.None);
+        string comparator = "TBL_P5_1=" + CGlobal.Lang.Get(6023) + "\tTBL_P5_2=";
+        Assert.Contains(comparator + CGlobal.Lang.Get(4411) + "\n", pages[0]);
+        Assert.Contains(comparator + CGlobal.Lang.Get(4410) + "\n", pages[1]);
     }
 
     static string Bpo(int count)

@@ -98,6 +98,8 @@ namespace Communication
 			// Saves the basic ParameterChecked flag so it can be put back at the end. During the
 			// read, the flag tells ProcessGetDeviceSettings whether the basic block is wanted.
 			bool tempBackupWarningP3 = true;
+			// The same for the programs that are not requested.
+			bool[] bolProgramParameterChecked = new bool[16];
 
 			//Auswerten, welche Geräteversion diese Software unterstützt
 			if ((param == CCommunication.ParVonGeraet.Basic) || (param == CCommunication.ParVonGeraet.Backup))
@@ -116,6 +118,14 @@ namespace Communication
 				{
 					tempBackupWarningP3 = DeviceSettings.basic.ParameterChecked;
 					DeviceSettings.basic.ParameterChecked = false;
+				}
+				for(byte progIndex=0; progIndex <= 15; progIndex++)
+				{
+					if (DeviceSettings.ProgRef(progIndex) != null)
+					{
+						bolProgramParameterChecked[progIndex] = DeviceSettings.ProgRef(progIndex).ParameterChecked;
+						DeviceSettings.ProgRef(progIndex).ParameterChecked = false;
+					}
 				}
 
 				if ((param & ParVonGeraet.Basic)== ParVonGeraet.Basic)
@@ -170,6 +180,13 @@ namespace Communication
 				{
 					// Puts back the ParameterChecked value saved before the read.
 					DeviceSettings.basic.ParameterChecked = tempBackupWarningP3;
+					for(byte progIndex=0; progIndex <= 15; progIndex++)
+					{
+						if (((((int)param) & ((int)Math.Pow(2, progIndex+1))) == 0) && (DeviceSettings.ProgRef(progIndex) != null))
+						{
+							DeviceSettings.ProgRef(progIndex).ParameterChecked = bolProgramParameterChecked[progIndex];
+						}
+					}
 					return DeviceSettings;
 				}
 			}
@@ -1642,7 +1659,7 @@ namespace Communication
 
 								DataloggerValues.AddDataEntry(i, dblTime, dblData, df.GetIndexedParameterFromString(teststring, 4, ",", ""));
 								
-								this.ProgressDialog.DoIncrement(i);
+								this.ProgressDialog.DoStepTo(i);
 								Application.DoEvents();
 							}
 						}

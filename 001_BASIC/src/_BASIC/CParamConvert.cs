@@ -380,14 +380,14 @@ namespace _BASIC
 
         #region Common to Every class
         /// <summary>
-        /// Index 0 is on and 1 is off; every other value reads as off.
+        /// Index 1 is on and 0 is off; every other value reads as off.
         /// </summary>
         public string Index_nach_ON_OFF_Text(int intIndex)
         {
             switch (intIndex)
             {
-                case 0: return (CGlobal.Lang.Get(4410));		// an
-                case 1: return (CGlobal.Lang.Get(4411));		// aus
+                case 1: return (CGlobal.Lang.Get(4410));		// an
+                case 0: return (CGlobal.Lang.Get(4411));		// aus
                 default: return (CGlobal.Lang.Get(4411));		// aus
             }
         }

@@ -485,16 +485,16 @@ namespace _BASIC
 				labTKBezeichnung.Text = CGlobal.Lang.Get(1353);
 				labTKWert.Text = CGlobal.Lang.Get(1354);
 				// Caption 1355 takes two placeholders, the coefficient number and a second number
-				// that is always 9 higher. For example, row 1 shows 0 and 9, and row 8 shows 7 and
+				// that is always 8 higher. For example, row 1 shows 1 and 9, and row 8 shows 8 and
 				// 16.
-				labTKBdefTempCoef1.Text = string.Format(CGlobal.Lang.Get(1355), 0, 9);
-				labTKBdefTempCoef2.Text = string.Format(CGlobal.Lang.Get(1355), 1, 10);
-				labTKBdefTempCoef3.Text = string.Format(CGlobal.Lang.Get(1355), 2, 11);
-				labTKBdefTempCoef4.Text = string.Format(CGlobal.Lang.Get(1355), 3, 12);
-				labTKBdefTempCoef5.Text = string.Format(CGlobal.Lang.Get(1355), 4, 13);
-				labTKBdefTempCoef6.Text = string.Format(CGlobal.Lang.Get(1355), 5, 14);
-				labTKBdefTempCoef7.Text = string.Format(CGlobal.Lang.Get(1355), 6, 15);
-				labTKBdefTempCoef8.Text = string.Format(CGlobal.Lang.Get(1355), 7, 16);
+				labTKBdefTempCoef1.Text = string.Format(CGlobal.Lang.Get(1355), 1, 9);
+				labTKBdefTempCoef2.Text = string.Format(CGlobal.Lang.Get(1355), 2, 10);
+				labTKBdefTempCoef3.Text = string.Format(CGlobal.Lang.Get(1355), 3, 11);
+				labTKBdefTempCoef4.Text = string.Format(CGlobal.Lang.Get(1355), 4, 12);
+				labTKBdefTempCoef5.Text = string.Format(CGlobal.Lang.Get(1355), 5, 13);
+				labTKBdefTempCoef6.Text = string.Format(CGlobal.Lang.Get(1355), 6, 14);
+				labTKBdefTempCoef7.Text = string.Format(CGlobal.Lang.Get(1355), 7, 15);
+				labTKBdefTempCoef8.Text = string.Format(CGlobal.Lang.Get(1355), 8, 16);
 				
 				labBdefTempKoefGesperrt.Text = CGlobal.Lang.Get(1520);
 				
