@@ -175,6 +175,11 @@ public class CFileTests
         Assert.Equal("2316", loaded.GetGeraeteVersion());
         Assert.Equal(path, loaded.GetDateiname());
         Assert.Equal(1, loaded.GetChecksumValue());
+
+        // A curve logged in micro-ohm and shown in its own unit keeps its values.
+        loaded.SetOriginalEinheit("UOHM");
+        loaded.ConvertData(MyFormat.GraphEinheit.µOhm);
+        Assert.Equal(1500, loaded.GetWiderstandswert(1), 6);
     });
 
     [Fact]

@@ -427,11 +427,14 @@ namespace MyFormat
         }
 
         /// <summary>
-        /// Only milli and kilo units are scaled. Micro-ohm, micro-ohm per metre, Volt and Ohm units
-        /// return the value unchanged.
+        /// Micro, milli and kilo units are scaled. Volt and Ohm units return the value unchanged.
         /// </summary>
         public double GetDoublewertInAngegebenerEinheit(double dblMesswertInOhm, GraphEinheit bytEinheit)
         {
+            if ((bytEinheit == GraphEinheit.µOhm) | (bytEinheit == GraphEinheit.µOhmm))
+            {
+                return (dblMesswertInOhm * 1000000.0);
+            }
             if ((bytEinheit == GraphEinheit.mOhm) | (bytEinheit == GraphEinheit.mOhmm))
             {
                 return (dblMesswertInOhm * 1000.0);

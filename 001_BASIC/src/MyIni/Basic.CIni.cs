@@ -50,9 +50,9 @@ namespace MyIni
             return intLen;
         }
 
-        public void RemoveSection(string psSection)
+        public void RemoveSection(string psSection, string strIniFilename)
         {
-            WritePrivateProfileString(psSection, null, null, this.strIniFilename);
+            WritePrivateProfileString(psSection, null, null, strIniFilename);
         }
 
         /// <summary>
